@@ -81,7 +81,7 @@ public class MainMenuScene : MonoBehaviour {
 						Application.LoadLevel (1);
 				}
 
-				void Exitbutton()
+				public void Exitbutton()
 				{
             
 						ExitDialoge.SetActive (true); 
@@ -96,7 +96,7 @@ public class MainMenuScene : MonoBehaviour {
 						Application.Quit ();
 				}
 
-				void On_noClick()
+				public void On_noClick()
 				{
 						isActive = false;
 						GetComponent<AudioSource>().PlayOneShot (click);

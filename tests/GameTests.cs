@@ -40,6 +40,12 @@ public class GameTests {
 	}
 
 	[Fact]
+	public void ExitDialogOpensClosesAndQuits ()
+	{
+		Assert.EndsWith ("Exit dialog shown\nExit dialog hidden\nExit dialog shown\nquit\n", Run ("Exitbutton\nOn_noClick\nExitbutton\nOnyesclick"));
+	}
+
+	[Fact]
 	public void StoreLinksOpenRateAndDeveloperPages ()
 	{
 		Assert.EndsWith ("opened market://details?id=com.example.garbage.truck.simulator\nopened https://play.google.com/store/apps/developer?id=Example+Studio\nCalled\n", Run ("Button_Rateus\nMoreAppsLink"));
