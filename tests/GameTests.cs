@@ -52,7 +52,7 @@ public class GameTests {
 	}
 
 	[Fact]
-	public void PlayOpensLevelSelectionThatUnlocksSavedCount ()
+	public void PlayOpensLevelSelectionOnFreshInstall ()
 	{
 		PlayerPrefs.SetInt ("levels", 0);
 		Assert.Contains ("scene 1 loads\ninterstitial ad\nLock 1 shown\nLock 2 shown\nLock 3 shown\nLock 4 shown\n1\nscene 0 loads\n", Run ("Playbutton\nSelect 1\nBack"));
