@@ -27,15 +27,15 @@ public class LevelSelectionScript : MonoBehaviour {
 				print (unlocklevel);
 		}
 
-		public void Select(int temp)
+		public void Select(int level)
 		{
 				GetComponent<AudioSource>().PlayOneShot (Click);
 				// Only indices below the unlocked count load; a tap on a locked level just plays
 				// the click.
-				if (temp < unlocklevel) {
+				if (level < unlocklevel) {
 						PlayerPrefs.Save ();
 						Loading.SetActive (true);
-						Application.LoadLevel (temp + 3);
+						Application.LoadLevel (level + 3);
 				}
 
 		}
